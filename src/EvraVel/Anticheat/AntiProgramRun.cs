@@ -1,0 +1,81 @@
+using System.Diagnostics;
+using System.Threading;
+
+namespace EvraVel.Anticheat
+{
+    internal class AntiProgramRun
+    {
+
+        /// <summary>
+        /// Matches "cheat engine" case-insensitively against both the process name and the main
+        /// window title. The first match ends the scan. A process without a window has an empty
+        /// title, so only its name can match.
+        /// </summary>
+        static bool hasCheatEngineRunning()
+        {
+            // Grab all processes currently running on user's machine
+            Process[] processes = System.Diagnostics.Process.GetProcesses();
+
+            // For each process running on PC
+            foreach (Process process in processes)
+            {
+                string pName = process.ProcessName.ToLower();
+                string windowTitle = process.MainWindowTitle.ToLower();
+
+                // Check if the window title mentions Cheat Engine.
+                if (windowTitle.Contains("cheat engine"))
+                {
+                    // Process found
+                    return true;
+                }
+                if (pName.Contains("cheat engine"))
+                {
+                    // Process found
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Returns the program's display name when one is found, or an empty string when none is.
+        /// </summary>
+        public static string hasBlacklistedProgramRunning()
+        {
+            if (hasCheatEngineRunning())
+            {
+                return "Cheat Engine";
+            }
+
+            return "";
+
+        }
+
+        public static void startWatcher()
+        {
+            DebugPanel.getDebugPanel().addTextAndUpdate("Anti run thread started");
+            // Polls every 10 seconds for the life of the process. Scanning happens only while the
+            // launcher is not idle.
+            while (true)
+            {
+                DebugPanel.getDebugPanel().addTextAndUpdate("Anti run thread; game not running.");
+                if (!Programmic.isLauncherInIdleState())
+                {
+                    DebugPanel.getDebugPanel().addTextAndUpdate("Anti run thread; checking...");
+                    // Check if blocked process is running
+                    if (hasCheatEngineRunning())
+                    {
+                        // The server's reply decides what happens next; processServerMessage acts
+                        // on it.
+                        string response = Heartbeat.sendMessageAndReceive("hack", "program_run_ce");
+                        AntiCheat.processServerMessage(response);
+                    }
+                }
+
+                Thread.Sleep(10000);
+            }
+        }
+
+
+    }
+}

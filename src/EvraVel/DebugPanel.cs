@@ -36,10 +36,10 @@ namespace EvraVel
                 debugTxtBox.Clear();
             }
 
+            // The anti-cheat threads log here too; SetText hands their lines to the panel's own thread.
             foreach (string s in txt)
             {
-                debugTxtBox.AppendText(s);
-                debugTxtBox.AppendText(Environment.NewLine);
+                SetText(s);
             }
             txt.Clear();
         }
@@ -50,7 +50,7 @@ namespace EvraVel
             if (this.debugTxtBox.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetText);
-                this.Invoke(d, new object[] { text });
+                this.BeginInvoke(d, new object[] { text });
             }
             else
             {
@@ -79,7 +79,7 @@ namespace EvraVel
             }
         }
 
-        public void addTextAndUpdate(string s, bool showWithoutDebugOn)
+        public void addTextAndUpdate(string s, bool showWithoutDebugOn = false)
         {
             lock (linksLock)
             {

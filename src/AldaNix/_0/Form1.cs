@@ -43,6 +43,8 @@ namespace AldaNix._0
 
         private Timer t = null;
 
+        private Timer statusTimer = null;
+
         public Form1(string[] args)
         {
             //Enable debug if requested
@@ -272,6 +274,12 @@ namespace AldaNix._0
             this.serverStatusLabel.Text = $"Server Status: {statusResult}";
 
             DebugPanel.getDebugPanel().addTextAndUpdate("Async Task: Fetch Server Status - Success", false);
+
+            // Refreshes the status once a minute, like the clock.
+            statusTimer = new Timer();
+            statusTimer.Interval = 60000;
+            statusTimer.Tick += new EventHandler(tickServerStatusMontior);
+            statusTimer.Enabled = true;
         }
 
         private async void tickServerStatusMontior(object sender, EventArgs e)

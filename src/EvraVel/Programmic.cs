@@ -1,5 +1,6 @@
 using AldaNix._0;
 using EvraVel.Anticheat;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -14,7 +15,7 @@ namespace EvraVel
     class Programmic
     {
         // host starts from the launcher's config file; DebugPanel.changeServerAndPorts sets all three.
-        public static string host = Properties.Settings.Default.host;
+        public static string host = ConfigurationManager.AppSettings["host"];
         public static int serverPort = 21000;
         public static int authServerPort = 21100;
 

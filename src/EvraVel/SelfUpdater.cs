@@ -17,7 +17,7 @@ namespace EvraVel
     {
         public static void initializeSelfUpdater()
         {
-            string launcherFile = Directory.GetCurrentDirectory() + "\\SPGENS Launcher.exe";
+            string launcherFile = Path.Combine(Directory.GetCurrentDirectory(), "SPGENS Launcher.exe");
             string newest;
 
             try

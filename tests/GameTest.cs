@@ -6,6 +6,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,6 +25,7 @@ public class GameTest : IDisposable
     protected static readonly string data = Path.Combine(Path.GetTempPath(), "launcher-server-data.txt");
     protected static readonly string updates = Path.Combine(Path.GetTempPath(), "launcher-updates");
     protected readonly string folder = Path.Combine(Path.GetTempPath(), "launcher-game-" + Guid.NewGuid().ToString("N"));
+    static Control ui;
     protected readonly string engine;
     protected readonly string windower;
 
@@ -33,16 +35,29 @@ public class GameTest : IDisposable
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:21600");
         // Mono resumes every await of a window's thread on the thread that made the first control;
         // the launcher's is its UI thread, and this one keeps pumping for the tests.
+        // The tests' own bodies run there too (onUi), as the launcher's windows and awaits do.
+        // (It may not touch this class's fields before this initializer ends.)
+        Control control = null;
+        Exception failure = null;
         ManualResetEventSlim made = new ManualResetEventSlim();
         Thread pump = new Thread(() =>
         {
-            new Control().CreateControl();
+            try
+            {
+                control = new Control();
+                control.CreateControl();
+            }
+            catch (Exception e)
+            {
+                failure = e;
+            }
             made.Set();
             Application.Run();
         });
         pump.IsBackground = true;
         pump.Start();
         made.Wait();
+        ui = control ?? throw new InvalidOperationException("No window thread: the display did not open.", failure);
         File.WriteAllText(data, "");
         ServerStandIn.start(data, null, updates, 21600);
     }
@@ -61,6 +76,11 @@ public class GameTest : IDisposable
 
     public void Dispose()
     {
+        onUi(cleanUp);
+    }
+
+    void cleanUp()
+    {
         foreach (string name in new[] { "spg_engine", "dxwnd", "cheat engine" })
         {
             foreach (Process process in Process.GetProcessesByName(name))
@@ -69,13 +89,13 @@ public class GameTest : IDisposable
                 process.WaitForExit();
             }
         }
-        foreach (Form form in new Form[] { Form1.form, ChangeHostPanel.form, DebugPanel.getDebugPanel() })
-        {
-            form?.Dispose();
-        }
+        Form1.form?.Dispose();
+        ChangeHostPanel.form?.Dispose();
         Form1.form = null;
         ChangeHostPanel.form = null;
-        typeof(DebugPanel).GetField("form", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        // The panel stays: the anti-cheat threads of an earlier test may ask for it at any time.
+        DebugPanel.getDebugPanel().Hide();
+        DebugPanel.getDebugPanel().clear();
         Form1.sevenSevenSevenFlag = false;
         Form1.udpVersion = 1;
         Program.allowMultiLauncher = false;
@@ -95,6 +115,26 @@ public class GameTest : IDisposable
             dir = Path.GetDirectoryName(dir.TrimEnd('/'));
         }
         return dir;
+    }
+
+    protected static void onUi(Action body)
+    {
+        Exception failure = null;
+        ui.Invoke(new MethodInvoker(() =>
+        {
+            try
+            {
+                body();
+            }
+            catch (Exception e)
+            {
+                failure = e;
+            }
+        }));
+        if (failure != null)
+        {
+            ExceptionDispatchInfo.Capture(failure).Throw();
+        }
     }
 
     /// <summary>Pumps this thread's messages, where the launcher's awaits go on, until the condition holds.</summary>

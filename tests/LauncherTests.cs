@@ -14,171 +14,207 @@ public class LauncherTests : GameTest
     [Fact]
     public void DebugFlagShowsTheDebugToolsAndUdpTwoAndNoAntiAreTaken()
     {
-        AntiCheat.bypass = false;
-        Form1 form = new Form1(new[] { "-777", "-udp2", "-noanti" });
-        form.Show();
+        onUi(() =>
+        {
+            AntiCheat.bypass = false;
+            Form1 form = new Form1(new[] { "-777", "-udp2", "-noanti" });
+            form.Show();
 
-        Assert.True(field<Button>(form, "debugChecksums").Visible);
-        Assert.True(field<CheckBox>(form, "toggleTestServer").Visible);
-        Assert.True(DebugPanel.getDebugPanel().Visible);
-        Assert.Equal(2, Form1.udpVersion);
-        Assert.True(AntiCheat.bypass);
-        Assert.True(Program.allowMultiLauncher);
+            Assert.True(field<Button>(form, "debugChecksums").Visible);
+            Assert.True(field<CheckBox>(form, "toggleTestServer").Visible);
+            Assert.True(DebugPanel.getDebugPanel().Visible);
+            Assert.Equal(2, Form1.udpVersion);
+            Assert.True(AntiCheat.bypass);
+            Assert.True(Program.allowMultiLauncher);
+        });
     }
 
     [Fact]
     public void NoAntiCountsOnlyAsThirdArgumentAndTheLastUdpFlagWins()
     {
-        AntiCheat.bypass = false;
-        new Form1(new[] { "-noanti" });
-        Assert.False(AntiCheat.bypass);
+        onUi(() =>
+        {
+            AntiCheat.bypass = false;
+            new Form1(new[] { "-noanti" });
+            Assert.False(AntiCheat.bypass);
 
-        Form1 form = new Form1(new[] { "-udp2", "-udp1" });
-        form.Show();
-        Assert.Equal(1, Form1.udpVersion);
-        Assert.False(field<Button>(form, "debugChecksums").Visible);
+            Form1 form = new Form1(new[] { "-udp2", "-udp1" });
+            form.Show();
+            Assert.Equal(1, Form1.udpVersion);
+            Assert.False(field<Button>(form, "debugChecksums").Visible);
+        });
     }
 
     [Fact]
     public void StartWindowedRunsTheWindowerAndTheEngineWithServerAndUdpVersion()
     {
-        // As the server's answer would, so that the engine passes its check.
-        Checksum.remoteEngineChecksumCached = md5(engine);
-        Form1 form = new Form1(new[] { "-udp2" });
+        onUi(() =>
+        {
+            // As the server's answer would, so that the engine passes its check.
+            Checksum.remoteEngineChecksumCached = md5(engine);
+            Form1 form = new Form1(new[] { "-udp2" });
 
-        call(form, "startGameWindowed_Click", null, EventArgs.Empty);
+            call(form, "startGameWindowed_Click", null, EventArgs.Empty);
 
-        waitFor(() => File.Exists(engine + ".log"));
-        Assert.Equal("127.0.0.1 21000 21100 2", File.ReadAllText(engine + ".log").Trim());
-        Assert.True(running("dxwnd"));
-        Assert.True(Programmic.isGameClientRunning());
+            waitFor(() => File.Exists(engine + ".log"));
+            Assert.Equal("127.0.0.1 21000 21100 2", File.ReadAllText(engine + ".log").Trim());
+            Assert.True(running("dxwnd"));
+            Assert.True(Programmic.isGameClientRunning());
+        });
     }
 
     [Fact]
     public void StartFullscreenRunsTheEngineAlone()
     {
-        Checksum.remoteEngineChecksumCached = md5(engine);
-        Form1 form = new Form1(new string[0]);
+        onUi(() =>
+        {
+            Checksum.remoteEngineChecksumCached = md5(engine);
+            Form1 form = new Form1(new string[0]);
 
-        call(form, "startGameFullscreen_Click", null, EventArgs.Empty);
+            call(form, "startGameFullscreen_Click", null, EventArgs.Empty);
 
-        waitFor(() => File.Exists(engine + ".log"));
-        Assert.Equal("127.0.0.1 21000 21100 1", File.ReadAllText(engine + ".log").Trim());
-        Assert.False(running("dxwnd"));
+            waitFor(() => File.Exists(engine + ".log"));
+            Assert.Equal("127.0.0.1 21000 21100 1", File.ReadAllText(engine + ".log").Trim());
+            Assert.False(running("dxwnd"));
+        });
     }
 
     [Fact]
     public void GameWatchShowsWhetherTheGameRuns()
     {
-        Assert.True(Programmic.gameWatchCheck().IsCompleted);
+        onUi(() =>
+        {
+            Assert.True(Programmic.gameWatchCheck().IsCompleted);
 
-        Form1 form = new Form1(new string[0]);
-        result(Programmic.gameWatchCheck().ContinueWith(_ => 0));
-        Assert.Equal("Launcher Status: Ready", form.launcherStatus.Text);
+            Form1 form = new Form1(new string[0]);
+            result(Programmic.gameWatchCheck().ContinueWith(_ => 0));
+            Assert.Equal("Launcher Status: Ready", form.launcherStatus.Text);
 
-        Process.Start(engine);
-        waitFor(() => Programmic.isGameClientRunning());
-        result(Programmic.gameWatchCheck().ContinueWith(_ => 0));
-        waitFor(() => form.launcherStatus.Text == "Launcher Status: Game running");
+            Process.Start(engine);
+            waitFor(() => Programmic.isGameClientRunning());
+            result(Programmic.gameWatchCheck().ContinueWith(_ => 0));
+            waitFor(() => form.launcherStatus.Text == "Launcher Status: Game running");
+        });
     }
 
     [Fact]
     public void KillGameStopsTheEngineAndTheWindower()
     {
-        Checksum.remoteEngineChecksumCached = md5(engine);
-        Programmic.StartGame(true, 1);
-        waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
+        onUi(() =>
+        {
+            Checksum.remoteEngineChecksumCached = md5(engine);
+            Programmic.StartGame(true, 1);
+            waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
 
-        AntiCheat.killGame();
+            AntiCheat.killGame();
 
-        waitFor(() => Programmic.isLauncherInIdleState() && !running("dxwnd"));
+            waitFor(() => Programmic.isLauncherInIdleState() && !running("dxwnd"));
+        });
     }
 
     [Fact]
     public void ClosingTheLauncherWithoutGameStopsALeftoverWindower()
     {
-        Checksum.remoteEngineChecksumCached = md5(engine);
-        Form1 form = new Form1(new string[0]);
-        form.Show();
-        Programmic.StartGame(true, 1);
-        waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
-        Process.GetProcessesByName("spg_engine")[0].Kill();
-        waitFor(() => Programmic.isLauncherInIdleState());
+        onUi(() =>
+        {
+            Checksum.remoteEngineChecksumCached = md5(engine);
+            Form1 form = new Form1(new string[0]);
+            form.Show();
+            Programmic.StartGame(true, 1);
+            waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
+            Process.GetProcessesByName("spg_engine")[0].Kill();
+            waitFor(() => Programmic.isLauncherInIdleState());
 
-        form.Close();
+            form.Close();
 
-        waitFor(() => !running("dxwnd"));
-        Assert.Null(Form1.form);
+            waitFor(() => !running("dxwnd"));
+            Assert.Null(Form1.form);
+        });
     }
 
     [Fact]
     public void ClosingTheLauncherWhileTheGameRunsLeavesItAlone()
     {
-        Checksum.remoteEngineChecksumCached = md5(engine);
-        Form1 form = new Form1(new string[0]);
-        form.Show();
-        Programmic.StartGame(true, 1);
-        waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
+        onUi(() =>
+        {
+            Checksum.remoteEngineChecksumCached = md5(engine);
+            Form1 form = new Form1(new string[0]);
+            form.Show();
+            Programmic.StartGame(true, 1);
+            waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
 
-        form.Close();
+            form.Close();
 
-        Assert.True(running("dxwnd"));
+            Assert.True(running("dxwnd"));
+        });
     }
 
     [Fact]
     public void ChangeHostPanelSetsServerAndPortsUnderDebugFlag()
     {
-        new Form1(new[] { "-777" });
-        ChangeHostPanel panel = ChangeHostPanel.getPanel();
-        field<TextBox>(panel, "hostAddress").Text = "127.0.0.1";
-        field<TextBox>(panel, "serverPort").Text = "21001";
-        field<TextBox>(panel, "authPort").Text = "21101";
+        onUi(() =>
+        {
+            new Form1(new[] { "-777" });
+            ChangeHostPanel panel = ChangeHostPanel.getPanel();
+            field<TextBox>(panel, "hostAddress").Text = "127.0.0.1";
+            field<TextBox>(panel, "serverPort").Text = "21001";
+            field<TextBox>(panel, "authPort").Text = "21101";
 
-        call(panel, "okayButton_Click", null, EventArgs.Empty);
+            call(panel, "okayButton_Click", null, EventArgs.Empty);
 
-        Assert.Equal(21001, Programmic.serverPort);
-        Assert.Equal(21101, Programmic.authServerPort);
-        Assert.Contains("Connecting to 127.0.0.1 @ 21001, Auth Server Port: 21101", debugText());
+            Assert.Equal(21001, Programmic.serverPort);
+            Assert.Equal(21101, Programmic.authServerPort);
+            Assert.Contains("Connecting to 127.0.0.1 @ 21001, Auth Server Port: 21101", debugText());
+        });
     }
 
     [Fact]
     public void ServerAndPortsStayWithoutDebugFlag()
     {
-        new Form1(new string[0]);
+        onUi(() =>
+        {
+            new Form1(new string[0]);
 
-        DebugPanel.changeServerAndPorts("127.0.0.2", 1, 2);
+            DebugPanel.changeServerAndPorts("127.0.0.2", 1, 2);
 
-        Assert.Equal("127.0.0.1", Programmic.host);
-        Assert.Equal(21000, Programmic.serverPort);
+            Assert.Equal("127.0.0.1", Programmic.host);
+            Assert.Equal(21000, Programmic.serverPort);
+        });
     }
 
     [Fact]
     public void DebugChecksumsWritesMissingFilesAndShowsTheirHashes()
     {
-        Form1 form = new Form1(new[] { "-777" });
-        File.Delete(engine);
-        File.Delete(windower);
+        onUi(() =>
+        {
+            Form1 form = new Form1(new[] { "-777" });
+            File.Delete(engine);
+            File.Delete(windower);
 
-        form.debugChecksums_Click(null, EventArgs.Empty);
+            form.debugChecksums_Click(null, EventArgs.Empty);
 
-        Assert.Equal(EvraVel.Properties.Resources.spg_engine, File.ReadAllBytes(engine));
-        Assert.Equal(EvraVel.Properties.Resources.dxwnd, File.ReadAllBytes(windower));
-        waitFor(() => debugText().Contains("Remote spg_engine.exe MD5 Hash: " + md5(engine)));
-        Assert.Contains("Local spg_engine.exe MD5 Hash: " + md5(engine), debugText());
-        Assert.Contains("Local dxwnd.exe MD5 Hash: " + md5(windower), debugText());
-        Assert.Contains("Remote window_mode_production.exe MD5 Hash: " + md5(windower), debugText());
+            Assert.Equal(EvraVel.Properties.Resources.spg_engine, File.ReadAllBytes(engine));
+            Assert.Equal(EvraVel.Properties.Resources.dxwnd, File.ReadAllBytes(windower));
+            waitFor(() => debugText().Contains("Remote spg_engine.exe MD5 Hash: " + md5(engine)));
+            Assert.Contains("Local spg_engine.exe MD5 Hash: " + md5(engine), debugText());
+            Assert.Contains("Local dxwnd.exe MD5 Hash: " + md5(windower), debugText());
+            Assert.Contains("Remote window_mode_production.exe MD5 Hash: " + md5(windower), debugText());
+        });
     }
 
     [Fact]
     public void ServerClockShowsTheTimeInTheServerZone()
     {
-        Form1 form = new Form1(new string[0]);
-        DateTime serverTime = DateTime.UtcNow.AddHours(-4);
+        onUi(() =>
+        {
+            Form1 form = new Form1(new string[0]);
+            DateTime serverTime = DateTime.UtcNow.AddHours(-4);
 
-        call(form, "startServerClock");
+            call(form, "startServerClock");
 
-        string shown = field<Label>(form, "timeBox").Text;
-        Assert.Contains(shown, new[] { serverTime, serverTime.AddMinutes(1) }.Select(
-            time => "Server Time (GMT-4): " + time.ToString("MMM. dd, yyyy - hh:mm tt")));
+            string shown = field<Label>(form, "timeBox").Text;
+            Assert.Contains(shown, new[] { serverTime, serverTime.AddMinutes(1) }.Select(
+                time => "Server Time (GMT-4): " + time.ToString("MMM. dd, yyyy - hh:mm tt")));
+        });
     }
 }

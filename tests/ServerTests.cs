@@ -17,95 +17,119 @@ public class ServerTests : GameTest
     [Fact]
     public void NewsStatusAndNotificationComeFromTheServer()
     {
-        File.WriteAllLines(data, new[] { "News=Season two starts today.", "Status=Online", "Notification=Maintenance at noon." });
+        onUi(() =>
+        {
+            File.WriteAllLines(data, new[] { "News=Season two starts today.", "Status=Online", "Notification=Maintenance at noon." });
 
-        Assert.Equal("Season two starts today.", text(result(Comms.fetchNews())));
-        Assert.Equal("Online", text(result(Comms.fetchServerStatus())));
-        Assert.Equal("Maintenance at noon.", text(result(Comms.fetchNotification())));
+            Assert.Equal("Season two starts today.", text(result(Comms.fetchNews())));
+            Assert.Equal("Online", text(result(Comms.fetchServerStatus())));
+            Assert.Equal("Maintenance at noon.", text(result(Comms.fetchNotification())));
+        });
     }
 
     [Fact]
     public void AnEmptyNotificationIsNotShown()
     {
-        File.WriteAllLines(data, new[] { "Notification=" });
+        onUi(() =>
+        {
+            File.WriteAllLines(data, new[] { "Notification=" });
 
-        Assert.Equal("", result(Comms.fetchNotification()));
+            Assert.Equal("", result(Comms.fetchNotification()));
+        });
     }
 
     [Fact]
     public void ServerChecksumsLetTheEngineStart()
     {
-        Assert.Equal(md5(engine), text(result(Comms.fetchEngineChecksum())));
-        Assert.Equal(md5(windower), text(result(Comms.fetchWindowerChecksum())));
+        onUi(() =>
+        {
+            Assert.Equal(md5(engine), text(result(Comms.fetchEngineChecksum())));
+            Assert.Equal(md5(windower), text(result(Comms.fetchWindowerChecksum())));
 
-        Checksum.cacheEngineChecksum();
-        waitFor(() => Checksum.remoteEngineChecksumCached != "");
-        Assert.True(Checksum.validateFilesForWindowedMode());
+            Checksum.cacheEngineChecksum();
+            waitFor(() => Checksum.remoteEngineChecksumCached != "");
+            Assert.True(Checksum.validateFilesForWindowedMode());
+        });
     }
 
     [Fact]
     public void AFailedChecksumFetchStillLetsTheGameStart()
     {
-        Checksum.remoteEngineChecksumCached = "Failed to validate engine checksum.";
+        onUi(() =>
+        {
+            Checksum.remoteEngineChecksumCached = "Failed to validate engine checksum.";
 
-        Assert.True(Checksum.validateFilesForFullscreenMode());
+            Assert.True(Checksum.validateFilesForFullscreenMode());
+        });
     }
 
     [Fact]
     public void HeartbeatTickIsAnswered()
     {
-        Assert.Equal("alive", Heartbeat.sendMessageAndReceive("heartbeat", "tick"));
-        Assert.Contains("heartbeat;;tick", ServerStandIn.received);
-        Assert.Equal(0, Heartbeat.consecutiveFails);
+        onUi(() =>
+        {
+            Assert.Equal("alive", Heartbeat.sendMessageAndReceive("heartbeat", "tick"));
+            Assert.Contains("heartbeat;;tick", ServerStandIn.received);
+            Assert.Equal(0, Heartbeat.consecutiveFails);
+        });
     }
 
     [Fact]
     public void RecordedVerdictLeavesTheGameAndShutdownStopsIt()
     {
-        Process.Start(engine);
-        waitFor(() => Programmic.isGameClientRunning());
+        onUi(() =>
+        {
+            Process.Start(engine);
+            waitFor(() => Programmic.isGameClientRunning());
 
-        AntiCheat.processServerMessage(Heartbeat.sendMessageAndReceive("hack", "test"));
-        Assert.True(Programmic.isGameClientRunning());
+            AntiCheat.processServerMessage(Heartbeat.sendMessageAndReceive("hack", "test"));
+            Assert.True(Programmic.isGameClientRunning());
 
-        ServerStandIn.verdict = "shutdown";
-        AntiCheat.processServerMessage(Heartbeat.sendMessageAndReceive("hack", "test"));
-        waitFor(() => Programmic.isLauncherInIdleState());
+            ServerStandIn.verdict = "shutdown";
+            AntiCheat.processServerMessage(Heartbeat.sendMessageAndReceive("hack", "test"));
+            waitFor(() => Programmic.isLauncherInIdleState());
+        });
     }
 
     [Fact]
     public void ProgramRunWatcherReportsCheatEngineAndTheVerdictStopsTheGame()
     {
-        string cheat = Path.Combine(folder, "cheat engine");
-        File.Copy(engine, cheat);
-        Process.Start(cheat);
-        waitFor(() => AntiProgramRun.hasBlacklistedProgramRunning() == "Cheat Engine");
-        ServerStandIn.verdict = "shutdown";
-        Checksum.remoteEngineChecksumCached = md5(engine);
-        AntiCheat.bypass = false;
+        onUi(() =>
+        {
+            string cheat = Path.Combine(folder, "cheat engine");
+            File.Copy(engine, cheat);
+            Process.Start(cheat);
+            waitFor(() => AntiProgramRun.hasBlacklistedProgramRunning() == "Cheat Engine");
+            ServerStandIn.verdict = "shutdown";
+            Checksum.remoteEngineChecksumCached = md5(engine);
+            AntiCheat.bypass = false;
 
-        Programmic.StartGame(false, 1);
+            Programmic.StartGame(false, 1);
 
-        waitFor(() => ServerStandIn.received.Contains("hack;;program_run_ce"));
-        waitFor(() => Programmic.isLauncherInIdleState());
+            waitFor(() => ServerStandIn.received.Contains("hack;;program_run_ce"));
+            waitFor(() => Programmic.isLauncherInIdleState());
+        });
     }
 
     [Fact]
     public void NewerVersionReplacesTheLauncher()
     {
-        string served = Path.Combine(updates, "client", "updater");
-        Directory.CreateDirectory(served);
-        File.WriteAllText(Path.Combine(served, "update.xml"),
-            "<update><version>3.0.2</version><url>http://updates.game.example/client/updater/new.exe</url></update>");
-        // A small managed program that exits at once stands in for the new launcher build.
-        File.Copy(typeof(ServerStandIn).Assembly.Location, Path.Combine(served, "new.exe"), true);
-        string launcher = Path.Combine(folder, "SPGENS Launcher.exe");
-        File.WriteAllText(launcher, "the present launcher");
+        onUi(() =>
+        {
+            string served = Path.Combine(updates, "client", "updater");
+            Directory.CreateDirectory(served);
+            File.WriteAllText(Path.Combine(served, "update.xml"),
+                "<update><version>3.0.2</version><url>http://updates.game.example/client/updater/new.exe</url></update>");
+            // A small managed program that exits at once stands in for the new launcher build.
+            File.Copy(typeof(ServerStandIn).Assembly.Location, Path.Combine(served, "new.exe"), true);
+            string launcher = Path.Combine(folder, "SPGENS Launcher.exe");
+            File.WriteAllText(launcher, "the present launcher");
 
-        SelfUpdater.initializeSelfUpdater();
+            SelfUpdater.initializeSelfUpdater();
 
-        Assert.Equal("the present launcher", File.ReadAllText(launcher + ".bak"));
-        Assert.Equal(File.ReadAllBytes(Path.Combine(served, "new.exe")), File.ReadAllBytes(launcher));
-        Assert.True(File.Exists(Path.Combine(folder, "config", "u.txt")));
+            Assert.Equal("the present launcher", File.ReadAllText(launcher + ".bak"));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(served, "new.exe")), File.ReadAllBytes(launcher));
+            Assert.True(File.Exists(Path.Combine(folder, "config", "u.txt")));
+        });
     }
 }

@@ -36,12 +36,16 @@ namespace EvraVel
                 debugTxtBox.Clear();
             }
 
-            // The anti-cheat threads log here too; SetText hands their lines to the panel's own thread.
-            foreach (string s in txt)
+            // The anti-cheat threads log here too: linksLock keeps their lines apart, and SetText
+            // hands them to the panel's own thread.
+            lock (linksLock)
             {
-                SetText(s);
+                foreach (string s in txt)
+                {
+                    SetText(s);
+                }
+                txt.Clear();
             }
-            txt.Clear();
         }
 
         private void SetText(string text)
@@ -66,16 +70,19 @@ namespace EvraVel
 
         public void addText(string s, bool showWithoutDebugOn)
         {
-            if (showWithoutDebugOn == false)
+            lock (linksLock)
             {
-                if (AldaNix._0.Form1.sevenSevenSevenFlag == true)
+                if (showWithoutDebugOn == false)
+                {
+                    if (AldaNix._0.Form1.sevenSevenSevenFlag == true)
+                    {
+                        txt.Add(s);
+                    }
+                }
+                else
                 {
                     txt.Add(s);
                 }
-            }
-            else
-            {
-                txt.Add(s);
             }
         }
 

@@ -113,7 +113,7 @@ public class LauncherTests : GameTest
     }
 
     [Fact]
-    public void ClosingTheLauncherWithoutGameStopsALeftoverWindower()
+    public void ClosingTheLauncherStopsALeftoverWindowerOnlyWhenNoGameRuns()
     {
         onUi(() =>
         {
@@ -122,30 +122,18 @@ public class LauncherTests : GameTest
             form.Show();
             Programmic.StartGame(true, 1);
             waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
+
+            form.Close();
+            Assert.True(running("dxwnd"));
+
             Process.GetProcessesByName("spg_engine")[0].Kill();
             waitFor(() => Programmic.isLauncherInIdleState());
-
+            form = new Form1(new string[0]);
+            form.Show();
             form.Close();
 
             waitFor(() => !running("dxwnd"));
             Assert.Null(Form1.form);
-        });
-    }
-
-    [Fact]
-    public void ClosingTheLauncherWhileTheGameRunsLeavesItAlone()
-    {
-        onUi(() =>
-        {
-            Checksum.remoteEngineChecksumCached = md5(engine);
-            Form1 form = new Form1(new string[0]);
-            form.Show();
-            Programmic.StartGame(true, 1);
-            waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
-
-            form.Close();
-
-            Assert.True(running("dxwnd"));
         });
     }
 

@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
 # Starts the launcher against the stand-ins: bash stubs/start.sh [-777] [-udp1|-udp2] [-noanti]
 # It builds what is missing, lays out the game folder build/game (the launcher, its config with host
-# 127.0.0.1, the stand-in engine and windower), starts the server stand-in, runs the launcher on
-# this display (under xvfb-run where there is none) and stops the stand-in when the launcher closes.
-#   SERVER_DATA=file     News=, Status= and Notification= texts (default stubs/server-data.txt)
+# 127.0.0.1, the stand-in engine and windower, the server's data file), starts the server stand-in,
+# runs the launcher on this display (under xvfb-run where there is none) and stops the stand-in when
+# the launcher closes.
+#   SERVER_DATA=file     News=, Status= and Notification= texts (default: a copy of stubs/server-data.txt)
 #   VERDICT=word         what the server answers to a hack report: recorded (default), disconnect, shutdown
 #   UPDATE_VERSION=x.y.z the version that the update manifest offers (default: the launcher's own)
 set -e
@@ -32,7 +33,9 @@ cat > build/updates/client/updater/update.xml <<XML
 </update>
 XML
 
-mono stubs/bin/Debug/net48/ServerStandIn.exe "${SERVER_DATA:-stubs/server-data.txt}" "$game" build/updates 21600 "${VERDICT:-recorded}" &
+data=${SERVER_DATA:-$game/server-data.txt}
+[ -n "$SERVER_DATA" ] || cp stubs/server-data.txt "$data"
+mono stubs/bin/Debug/net48/ServerStandIn.exe "$data" "$game" build/updates 21600 "${VERDICT:-recorded}" &
 server=$!
 trap 'kill $server' EXIT
 sleep 1

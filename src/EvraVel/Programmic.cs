@@ -70,8 +70,6 @@ namespace EvraVel
             }
 
             Process.Start(gameFolder + @"\spg_engine.exe", host + " " + serverPort + " " + authServerPort + " " + udpVersion);
-            DebugPanel.getDebugPanel().addTextAndUpdate("Game started: " + host + " @ " + serverPort +
-                ", Auth Server Port: " + authServerPort + ", UDP version: " + udpVersion);
 
             if (!AntiCheat.bypass)
             {

@@ -389,17 +389,6 @@ namespace EvraVel.Properties {
                 return defaultInstance;
             }
         }
-
-        /// <summary>
-        /// The game server's host name or address, read from the launcher's config file.
-        /// </summary>
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("server.game-community.example")]
-        public string host {
-            get {
-                return ((string)(this["host"]));
-            }
-        }
     }
 }
 

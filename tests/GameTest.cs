@@ -21,11 +21,11 @@ using Xunit;
 /// </summary>
 public class GameTest : IDisposable
 {
+    static Control ui;
     protected static readonly string repo = findRepo();
     protected static readonly string data = Path.Combine(Path.GetTempPath(), "launcher-server-data.txt");
     protected static readonly string updates = Path.Combine(Path.GetTempPath(), "launcher-updates");
     protected readonly string folder = Path.Combine(Path.GetTempPath(), "launcher-game-" + Guid.NewGuid().ToString("N"));
-    static Control ui;
     protected readonly string engine;
     protected readonly string windower;
 
@@ -33,10 +33,9 @@ public class GameTest : IDisposable
     {
         // The update server is reached through the proxy, as the start command does.
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:21600");
-        // Mono resumes every await of a window's thread on the thread that made the first control;
-        // the launcher's is its UI thread, and this one keeps pumping for the tests.
-        // The tests' own bodies run there too (onUi), as the launcher's windows and awaits do.
-        // (It may not touch this class's fields before this initializer ends.)
+        // Mono resumes every await of a window's thread on the thread that made the first control.
+        // In the launcher that is its UI thread; here this pumping thread, on which the test bodies
+        // run too (onUi). It may not touch this class's fields before this initializer ends.
         Control control = null;
         Exception failure = null;
         ManualResetEventSlim made = new ManualResetEventSlim();

@@ -106,7 +106,8 @@ public class ServerTests : GameTest
 
             Programmic.StartGame(false, 1);
 
-            waitFor(() => ServerStandIn.received.Contains("hack;;program_run_ce"));
+            // The watcher looks every 10 seconds.
+            waitFor(() => ServerStandIn.received.Contains("hack;;program_run_ce"), 30);
             waitFor(() => Programmic.isLauncherInIdleState());
         });
     }

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -166,14 +165,6 @@ public class GameTest : IDisposable
     protected static string debugText()
     {
         return field<TextBox>(DebugPanel.getDebugPanel(), "debugTxtBox").Text;
-    }
-
-    protected static string md5(string file)
-    {
-        using (MD5 hasher = MD5.Create())
-        {
-            return BitConverter.ToString(hasher.ComputeHash(File.ReadAllBytes(file))).Replace("-", "").ToLowerInvariant();
-        }
     }
 
     protected static bool running(string name)

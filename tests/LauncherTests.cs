@@ -51,7 +51,7 @@ public class LauncherTests : GameTest
         onUi(() =>
         {
             // As the server's answer would, so that the engine passes its check.
-            Checksum.remoteEngineChecksumCached = md5(engine);
+            Checksum.remoteEngineChecksumCached = Checksum.getLocalEngineExeChecksum();
             Form1 form = new Form1(new[] { "-udp2" });
 
             call(form, "startGameWindowed_Click", null, EventArgs.Empty);
@@ -68,7 +68,7 @@ public class LauncherTests : GameTest
     {
         onUi(() =>
         {
-            Checksum.remoteEngineChecksumCached = md5(engine);
+            Checksum.remoteEngineChecksumCached = Checksum.getLocalEngineExeChecksum();
             Form1 form = new Form1(new string[0]);
 
             call(form, "startGameFullscreen_Click", null, EventArgs.Empty);
@@ -102,7 +102,7 @@ public class LauncherTests : GameTest
     {
         onUi(() =>
         {
-            Checksum.remoteEngineChecksumCached = md5(engine);
+            Checksum.remoteEngineChecksumCached = Checksum.getLocalEngineExeChecksum();
             Programmic.StartGame(true, 1);
             waitFor(() => Programmic.isGameClientRunning() && running("dxwnd"));
 
@@ -117,7 +117,7 @@ public class LauncherTests : GameTest
     {
         onUi(() =>
         {
-            Checksum.remoteEngineChecksumCached = md5(engine);
+            Checksum.remoteEngineChecksumCached = Checksum.getLocalEngineExeChecksum();
             Form1 form = new Form1(new string[0]);
             form.Show();
             Programmic.StartGame(true, 1);
@@ -183,10 +183,10 @@ public class LauncherTests : GameTest
 
             Assert.Equal(EvraVel.Properties.Resources.spg_engine, File.ReadAllBytes(engine));
             Assert.Equal(EvraVel.Properties.Resources.dxwnd, File.ReadAllBytes(windower));
-            waitFor(() => debugText().Contains("Remote spg_engine.exe MD5 Hash: " + md5(engine)));
-            Assert.Contains("Local spg_engine.exe MD5 Hash: " + md5(engine), debugText());
-            Assert.Contains("Local dxwnd.exe MD5 Hash: " + md5(windower), debugText());
-            Assert.Contains("Remote window_mode_production.exe MD5 Hash: " + md5(windower), debugText());
+            waitFor(() => debugText().Contains("Remote spg_engine.exe MD5 Hash: " + Checksum.getLocalEngineExeChecksum()));
+            Assert.Contains("Local spg_engine.exe MD5 Hash: " + Checksum.getLocalEngineExeChecksum(), debugText());
+            Assert.Contains("Local dxwnd.exe MD5 Hash: " + Checksum.getLocalWindowerChecksum(), debugText());
+            Assert.Contains("Remote window_mode_production.exe MD5 Hash: " + Checksum.getLocalWindowerChecksum(), debugText());
         });
     }
 

@@ -43,8 +43,8 @@ public class ServerTests : GameTest
     {
         onUi(() =>
         {
-            Assert.Equal(md5(engine), text(result(Comms.fetchEngineChecksum())));
-            Assert.Equal(md5(windower), text(result(Comms.fetchWindowerChecksum())));
+            Assert.Equal(Checksum.getLocalEngineExeChecksum(), text(result(Comms.fetchEngineChecksum())));
+            Assert.Equal(Checksum.getLocalWindowerChecksum(), text(result(Comms.fetchWindowerChecksum())));
 
             Checksum.cacheEngineChecksum();
             waitFor(() => Checksum.remoteEngineChecksumCached != "");
@@ -101,7 +101,7 @@ public class ServerTests : GameTest
             Process.Start(cheat);
             waitFor(() => AntiProgramRun.hasBlacklistedProgramRunning() == "Cheat Engine");
             ServerStandIn.verdict = "shutdown";
-            Checksum.remoteEngineChecksumCached = md5(engine);
+            Checksum.remoteEngineChecksumCached = Checksum.getLocalEngineExeChecksum();
             AntiCheat.bypass = false;
 
             Programmic.StartGame(false, 1);

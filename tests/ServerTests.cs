@@ -3,6 +3,9 @@ using EvraVel.Anticheat;
 using StandIn;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Xunit;
 
 /// <summary>The jobs that talk to the game server and the update server, against the server stand-in.</summary>
@@ -109,6 +112,84 @@ public class ServerTests : GameTest
             // The watcher looks every 10 seconds.
             waitFor(() => ServerStandIn.received.Contains("hack;;program_run_ce"), 30);
             waitFor(() => Programmic.isLauncherInIdleState());
+        });
+    }
+
+    [Fact]
+    public void TheCheatScanPassesOverProgramsThatEndDuringIt()
+    {
+        onUi(() =>
+        {
+            // Short-lived programs end between the scan's list of processes and its look at each.
+            Process churn = Process.Start("bash", "-c \"while true; do /bin/true; done\"");
+            try
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    Assert.Equal("", AntiProgramRun.hasBlacklistedProgramRunning());
+                }
+            }
+            finally
+            {
+                churn.Kill();
+            }
+        });
+    }
+
+    [Fact]
+    public void AHeartbeatServerThatDropsTheConnectionGivesAnErrorReply()
+    {
+        onUi(() =>
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            // Ten connections are reset as soon as they are accepted; the last is closed unanswered.
+            Thread server = new Thread(() =>
+            {
+                for (int i = 0; i < 11; i++)
+                {
+                    Socket client = listener.AcceptSocket();
+                    if (i < 10)
+                    {
+                        client.LingerState = new LingerOption(true, 0);
+                    }
+                    else
+                    {
+                        client.Shutdown(SocketShutdown.Send);
+                        while (client.Receive(new byte[100]) > 0)
+                        {
+                        }
+                    }
+                    client.Close();
+                }
+                listener.Stop();
+            });
+            Heartbeat.serverAddress = (IPEndPoint)listener.LocalEndpoint;
+            // On one core, where this thread yields to any other, the server's thread resets each
+            // connection before the heartbeat sends on it.
+            string pid = " " + Process.GetCurrentProcess().Id;
+            string tid = " " + File.ReadAllText("/proc/thread-self/stat").Split(' ')[0];
+            string cores = "0-" + (System.Environment.ProcessorCount - 1);
+            Process.Start("taskset", "-a -p -c 0" + pid).WaitForExit();
+            Process.Start("chrt", "-i -p 0" + tid).WaitForExit();
+            server.IsBackground = true;
+            server.Start();
+            try
+            {
+                for (int i = 0; i < 10; i++)
+                {
+                    Assert.StartsWith("ERROR", Heartbeat.sendMessageAndReceive("heartbeat", "tick"));
+                }
+                string reply = Heartbeat.sendMessageAndReceive("hack", "program_run_ce");
+                AntiCheat.processServerMessage(reply);
+                Assert.Equal("ERROR", reply);
+            }
+            finally
+            {
+                Process.Start("taskset", "-a -p -c " + cores + pid).WaitForExit();
+                Process.Start("chrt", "-o -p 0" + tid).WaitForExit();
+                Heartbeat.serverAddress = new IPEndPoint(Heartbeat.ip, Heartbeat.port);
+            }
         });
     }
 

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
 
@@ -19,8 +21,27 @@ namespace EvraVel.Anticheat
             // For each process running on PC
             foreach (Process process in processes)
             {
-                string pName = process.ProcessName.ToLower();
-                string windowTitle = process.MainWindowTitle.ToLower();
+                string pName;
+                string windowTitle;
+                try
+                {
+                    pName = process.ProcessName.ToLower();
+                    windowTitle = process.MainWindowTitle.ToLower();
+                }
+                catch (InvalidOperationException)
+                {
+                    // The process exited after the snapshot was taken.
+                    continue;
+                }
+                catch (Win32Exception)
+                {
+                    // Its details cannot be read without more rights.
+                    continue;
+                }
+                finally
+                {
+                    process.Dispose();
+                }
 
                 // Check if the window title mentions Cheat Engine.
                 if (windowTitle.Contains("cheat engine"))

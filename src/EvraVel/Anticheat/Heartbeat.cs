@@ -76,7 +76,8 @@ namespace EvraVel.Anticheat
             {
                 DebugPanel.getDebugPanel().addTextAndUpdate("----------\nFailed to connect to " + Programmic.resolveIp() + "@" + port);
                 DebugPanel.getDebugPanel().addTextAndUpdate(exception + "\n----------\n");
-                consecutiveFails++;
+                Interlocked.Increment(ref consecutiveFails);
+                clientSocket.Close();
                 return "ERROR";
             }
 
@@ -92,10 +93,21 @@ namespace EvraVel.Anticheat
             // BitConverter follows machine byte order, which is little-endian on Windows x86/x64.
             // Reversing the bytes yields network order.
             Array.Reverse(lengthBuffer);
-            clientSocket.Send(lengthBuffer); // Send length assume ok
+            try
+            {
+                clientSocket.Send(lengthBuffer); // Send length
 
-            // message
-            clientSocket.Send(messageBuffer); // Send message assume ok.
+                // message
+                clientSocket.Send(messageBuffer); // Send message
+            }
+            catch (SocketException exception)
+            {
+                DebugPanel.getDebugPanel().addTextAndUpdate("----------\nFailed to send data to " + Programmic.resolveIp() + "@" + port);
+                DebugPanel.getDebugPanel().addTextAndUpdate(exception + "\n----------\n");
+                Interlocked.Increment(ref consecutiveFails);
+                clientSocket.Close();
+                return "ERROR";
+            }
 
 
             return receiveMessage(clientSocket);
@@ -116,7 +128,8 @@ namespace EvraVel.Anticheat
             {
                 DebugPanel.getDebugPanel().addTextAndUpdate("----------\nFailed to receive data from " + Programmic.resolveIp() + "@" + port);
                 DebugPanel.getDebugPanel().addTextAndUpdate(exception + "\n----------\n");
-                consecutiveFails++;
+                Interlocked.Increment(ref consecutiveFails);
+                clientSocket.Close();
                 return "ERRORs";
             }
 
@@ -124,7 +137,7 @@ namespace EvraVel.Anticheat
             string lenStr = "";
             string str = Encoding.UTF8.GetString(lengthBuffer, 0, 8);
             // Only digit characters are kept, so padding is dropped. For example, "42" followed by
-            // six NULs gives 42. With no digits, int.Parse throws and null is returned.
+            // six NULs gives 42. With no digits, int.Parse throws and "ERROR" is returned.
             for (int i = 0; i < str.Length; i++)
             {
                 char chr = str[i];
@@ -144,7 +157,8 @@ namespace EvraVel.Anticheat
             {
                 DebugPanel.getDebugPanel().addTextAndUpdate("'" + lenStr + "' - Digit parse issue? - " + e);
 
-                return null;
+                clientSocket.Close();
+                return "ERROR";
             }
 
             byte[] messageBuffer = new byte[incomingLength];
@@ -159,14 +173,25 @@ namespace EvraVel.Anticheat
             {
                 try
                 {
-                    clientSocket.Receive(messageBuffer);
+                    // A longer or slower reply arrives in several parts.
+                    int read = 0;
+                    while (read < incomingLength)
+                    {
+                        int got = clientSocket.Receive(messageBuffer, read, incomingLength - read, SocketFlags.None);
+                        if (got == 0)
+                        {
+                            break;
+                        }
+                        read += got;
+                    }
                     consecutiveFails = 0;
                 }
                 catch (SocketException exception)
                 {
                     DebugPanel.getDebugPanel().addTextAndUpdate("----------\nFailed to receive data from " + Programmic.resolveIp() + "@" + port);
                     DebugPanel.getDebugPanel().addTextAndUpdate(exception + "\n----------\n");
-                    consecutiveFails++;
+                    Interlocked.Increment(ref consecutiveFails);
+                    clientSocket.Close();
                     return "ERROR";
                 }
 

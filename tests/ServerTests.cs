@@ -11,12 +11,6 @@ using Xunit;
 /// <summary>The jobs that talk to the game server and the update server, against the server stand-in.</summary>
 public class ServerTests : GameTest
 {
-    static string text(string reply)
-    {
-        // Comms hands on the whole 1000-byte receive buffer.
-        return reply.TrimEnd('\0');
-    }
-
     [Fact]
     public void NewsStatusAndNotificationComeFromTheServer()
     {
@@ -24,9 +18,9 @@ public class ServerTests : GameTest
         {
             File.WriteAllLines(data, new[] { "News=Season two starts today.", "Status=Online", "Notification=Maintenance at noon." });
 
-            Assert.Equal("Season two starts today.", text(result(Comms.fetchNews())));
-            Assert.Equal("Online", text(result(Comms.fetchServerStatus())));
-            Assert.Equal("Maintenance at noon.", text(result(Comms.fetchNotification())));
+            Assert.Equal("Season two starts today.", result(Comms.fetchNews()));
+            Assert.Equal("Online", result(Comms.fetchServerStatus()));
+            Assert.Equal("Maintenance at noon.", result(Comms.fetchNotification()));
         });
     }
 
@@ -46,8 +40,8 @@ public class ServerTests : GameTest
     {
         onUi(() =>
         {
-            Assert.Equal(Checksum.getLocalEngineExeChecksum(), text(result(Comms.fetchEngineChecksum())));
-            Assert.Equal(Checksum.getLocalWindowerChecksum(), text(result(Comms.fetchWindowerChecksum())));
+            Assert.Equal(Checksum.getLocalEngineExeChecksum(), result(Comms.fetchEngineChecksum()));
+            Assert.Equal(Checksum.getLocalWindowerChecksum(), result(Comms.fetchWindowerChecksum()));
 
             Checksum.cacheEngineChecksum();
             waitFor(() => Checksum.remoteEngineChecksumCached != "");

@@ -27,8 +27,13 @@ namespace EvraVel
 
         private void okayButton_Click(object sender, EventArgs e)
         {
-            int portNumber = int.Parse(serverPort.Text);
-            int portAuthNumber = int.Parse(authPort.Text);
+            int portNumber;
+            int portAuthNumber;
+            // A port box that still holds its placeholder text, or nothing, changes nothing.
+            if (!int.TryParse(serverPort.Text, out portNumber) || !int.TryParse(authPort.Text, out portAuthNumber))
+            {
+                return;
+            }
             DebugPanel.changeServerAndPorts(hostAddress.Text, portNumber, portAuthNumber);
         }
         public void onExitEvent(object sender, FormClosingEventArgs e)

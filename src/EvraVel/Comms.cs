@@ -22,12 +22,13 @@ namespace EvraVel
                 bool retryLoop = true;
                 int numberOfTriesLeft = 0;
 
+                Socket tcpSocket = null;
                 try
                 {
                     string response = "";
                     while (retryLoop == true)
                     {
-                        Socket tcpSocket = new Socket(ip.AddressFamily,
+                        tcpSocket = new Socket(ip.AddressFamily,
                             SocketType.Stream, ProtocolType.Tcp);
 
                         tcpSocket.Connect(serverAddress);
@@ -38,8 +39,8 @@ namespace EvraVel
                         Thread.Sleep(500);
 
                         byte[] msgWrite = new byte[1000];
-                        tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite);
+                        int received = tcpSocket.Receive(msgWrite);
+                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:News") == false)
@@ -61,6 +62,7 @@ namespace EvraVel
                 }
                 catch (Exception e)
                 {
+                    tcpSocket?.Close();
                     DebugPanel debugPanel = DebugPanel.getDebugPanel();
                     debugPanel.addTextAndUpdate(e.ToString(), false);
 
@@ -78,12 +80,13 @@ namespace EvraVel
                 bool retryLoop = true;
                 int numberOfTriesLeft = 0;
 
+                Socket tcpSocket = null;
                 try
                 {
                     string response = "";
                     while (retryLoop == true)
                     {
-                        Socket tcpSocket = new Socket(ip.AddressFamily,
+                        tcpSocket = new Socket(ip.AddressFamily,
                             SocketType.Stream, ProtocolType.Tcp);
 
                         tcpSocket.Connect(serverAddress);
@@ -94,8 +97,8 @@ namespace EvraVel
                         Thread.Sleep(200);
 
                         byte[] msgWrite = new byte[1000];
-                        tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite);
+                        int received = tcpSocket.Receive(msgWrite);
+                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:Status") == false)
@@ -117,6 +120,7 @@ namespace EvraVel
                 }
                 catch (Exception e)
                 {
+                    tcpSocket?.Close();
                     DebugPanel debugPanel = DebugPanel.getDebugPanel();
                     debugPanel.addTextAndUpdate(e.ToString(), false);
 
@@ -132,12 +136,13 @@ namespace EvraVel
                 bool retryLoop = true;
                 int numberOfTriesLeft = 0;
 
+                Socket tcpSocket = null;
                 try
                 {
                     string response = "";
                     while (retryLoop == true)
                     {
-                        Socket tcpSocket = new Socket(ip.AddressFamily,
+                        tcpSocket = new Socket(ip.AddressFamily,
                             SocketType.Stream, ProtocolType.Tcp);
 
                         tcpSocket.Connect(serverAddress);
@@ -148,8 +153,8 @@ namespace EvraVel
                         Thread.Sleep(200);
 
                         byte[] msgWrite = new byte[1000];
-                        tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite);
+                        int received = tcpSocket.Receive(msgWrite);
+                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:EngineChecksum") == false)
@@ -171,6 +176,7 @@ namespace EvraVel
                 }
                 catch (Exception e)
                 {
+                    tcpSocket?.Close();
                     DebugPanel debugPanel = DebugPanel.getDebugPanel();
                     debugPanel.addTextAndUpdate(e.ToString(), false);
 
@@ -186,12 +192,13 @@ namespace EvraVel
                 bool retryLoop = true;
                 int numberOfTriesLeft = 0;
 
+                Socket tcpSocket = null;
                 try
                 {
                     string response = "";
                     while (retryLoop == true)
                     {
-                        Socket tcpSocket = new Socket(ip.AddressFamily,
+                        tcpSocket = new Socket(ip.AddressFamily,
                             SocketType.Stream, ProtocolType.Tcp);
 
                         tcpSocket.Connect(serverAddress);
@@ -202,8 +209,8 @@ namespace EvraVel
                         Thread.Sleep(200);
 
                         byte[] msgWrite = new byte[1000];
-                        tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite);
+                        int received = tcpSocket.Receive(msgWrite);
+                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:WindowerChecksum") == false)
@@ -225,6 +232,7 @@ namespace EvraVel
                 }
                 catch (Exception e)
                 {
+                    tcpSocket?.Close();
                     DebugPanel debugPanel = DebugPanel.getDebugPanel();
                     debugPanel.addTextAndUpdate(e.ToString(), false);
 
@@ -240,12 +248,13 @@ namespace EvraVel
                 bool retryLoop = true;
                 int numberOfTriesLeft = 0;
 
+                Socket tcpSocket = null;
                 try
                 {
                     string response = "";
                     while (retryLoop == true)
                     {
-                        Socket tcpSocket = new Socket(ip.AddressFamily,
+                        tcpSocket = new Socket(ip.AddressFamily,
                             SocketType.Stream, ProtocolType.Tcp);
 
                         tcpSocket.Connect(serverAddress);
@@ -256,8 +265,8 @@ namespace EvraVel
                         Thread.Sleep(200);
 
                         byte[] msgWrite = new byte[1000];
-                        tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite);
+                        int received = tcpSocket.Receive(msgWrite);
+                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:EmptyNotification") == true)
@@ -289,6 +298,7 @@ namespace EvraVel
                 }
                 catch (Exception e)
                 {
+                    tcpSocket?.Close();
                     DebugPanel debugPanel = DebugPanel.getDebugPanel();
                     debugPanel.addTextAndUpdate(e.ToString(), false);
                     debugPanel.addTextAndUpdate("Failed to receive notification.", false);

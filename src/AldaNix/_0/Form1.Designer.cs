@@ -248,7 +248,7 @@ namespace AldaNix._0
             resources.ApplyResources(this.timeBox, "timeBox");
             this.timeBox.ForeColor = System.Drawing.Color.Black;
             this.timeBox.Name = "timeBox";
-            this.timeBox.Click += new System.EventHandler(this.label1_Click);
+            this.timeBox.Click += new System.EventHandler(this.timeBox_Click);
             this.timeBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
             this.timeBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
             this.timeBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseUp);
@@ -301,7 +301,7 @@ namespace AldaNix._0
             // 
             this.gameWatchTimer.Enabled = true;
             this.gameWatchTimer.Interval = 2000;
-            this.gameWatchTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.gameWatchTimer.Tick += new System.EventHandler(this.gameWatchTimer_Tick);
             // 
             // debugVersion
             // 

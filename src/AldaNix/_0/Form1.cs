@@ -41,7 +41,7 @@ namespace AldaNix._0
 
         private Notifications notifications;
 
-        private Timer t = null;
+        private Timer clockTimer = null;
 
         private Timer statusTimer = null;
 
@@ -236,20 +236,18 @@ namespace AldaNix._0
             // DateTime.Now has Kind Local, so ConvertTime converts from the machine's zone to the
             // server zone. For example, 10:00 local on a UTC+0 machine shows as 06:00 AM.
             // FindSystemTimeZoneById throws if the zone id is not installed on the machine.
-            var estTime = DateTime.Now;
-
             TimeZoneInfo timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById("Central Brazilian Standard Time");
 
-            var convertedTime = TimeZoneInfo.ConvertTime(estTime, timeZoneInfo);
+            var convertedTime = TimeZoneInfo.ConvertTime(DateTime.Now, timeZoneInfo);
 
             timeBox.Text = $"Server Time (GMT-4): {convertedTime.ToString("MMM. dd, yyyy - hh:mm tt")}";
 
-            t = new Timer();
+            clockTimer = new Timer();
             // The timer starts when the window is shown, not on a minute boundary, so the shown
             // time can lag the real time by up to a minute.
-            t.Interval = 60000; // 1 minute
-            t.Tick += new EventHandler(tickClock);
-            t.Enabled = true;
+            clockTimer.Interval = 60000; // 1 minute
+            clockTimer.Tick += new EventHandler(tickClock);
+            clockTimer.Enabled = true;
         }
 
         /*
@@ -257,11 +255,9 @@ namespace AldaNix._0
          */
         private void tickClock(object sender, EventArgs e)
         {
-            var estTime = DateTime.Now;
-
             TimeZoneInfo timeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById("Central Brazilian Standard Time");
 
-            var convertedTime = TimeZoneInfo.ConvertTime(estTime, timeZoneInfo);
+            var convertedTime = TimeZoneInfo.ConvertTime(DateTime.Now, timeZoneInfo);
 
             timeBox.Text = $"Server Time (GMT-4): {convertedTime.ToString("MMM. dd, yyyy - hh:mm tt")}";
         }
@@ -269,8 +265,7 @@ namespace AldaNix._0
         private async void startServerStatusMonitor()
         {
             //set the server status
-            var status = Comms.fetchServerStatus();
-            var statusResult = await status;
+            var statusResult = await Comms.fetchServerStatus();
             this.serverStatusLabel.Text = $"Server Status: {statusResult}";
 
             DebugPanel.getDebugPanel().addTextAndUpdate("Async Task: Fetch Server Status - Success", false);
@@ -278,15 +273,14 @@ namespace AldaNix._0
             // Refreshes the status once a minute, like the clock.
             statusTimer = new Timer();
             statusTimer.Interval = 60000;
-            statusTimer.Tick += new EventHandler(tickServerStatusMontior);
+            statusTimer.Tick += new EventHandler(tickServerStatusMonitor);
             statusTimer.Enabled = true;
         }
 
-        private async void tickServerStatusMontior(object sender, EventArgs e)
+        private async void tickServerStatusMonitor(object sender, EventArgs e)
         {
             //set the server status
-            var status = Comms.fetchServerStatus();
-            var statusResult = await status;
+            var statusResult = await Comms.fetchServerStatus();
             this.serverStatusLabel.Text = $"Server Status: {statusResult}";
         }
 
@@ -527,7 +521,7 @@ namespace AldaNix._0
 
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void timeBox_Click(object sender, EventArgs e)
         {
 
         }
@@ -563,9 +557,7 @@ namespace AldaNix._0
 
         public async void updateNews()
         {
-            var news = Comms.fetchNews();
-
-            var newsResult = await news;
+            var newsResult = await Comms.fetchNews();
 
             this.newsBox.Text = newsResult;
 
@@ -575,12 +567,10 @@ namespace AldaNix._0
         private async void processNotifications()
         {
             //Create borderless form
-            Notifications notiBox = new Notifications(this);
-            notifications = notiBox;
+            notifications = new Notifications(this);
 
             //Replace text displayed in the notification window
-            var task = Comms.fetchNotification();
-            var notifTxt = await task;
+            var notifTxt = await Comms.fetchNotification();
             // Text of 3 characters or fewer, including an empty string, leaves the notification
             // window hidden.
             if (notifTxt.Length > 3)
@@ -604,7 +594,7 @@ namespace AldaNix._0
         /// Runs every 2000 ms. The timer does not wait for the awaited check, so a check lasting
         /// longer than one interval can overlap the next.
         /// </summary>
-        private async void timer1_Tick(object sender, EventArgs e)
+        private async void gameWatchTimer_Tick(object sender, EventArgs e)
         {
             await Programmic.gameWatchCheck();
         }

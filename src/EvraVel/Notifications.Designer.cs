@@ -16,20 +16,20 @@ namespace EvraVel
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Notifications));
-            this.textBox1 = new System.Windows.Forms.Label();
+            this.notificationText = new System.Windows.Forms.Label();
             this.closeButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // textBox1
+            // notificationText
             // 
-            this.textBox1.AutoSize = true;
-            this.textBox1.Location = new System.Drawing.Point(12, 28);
-            this.textBox1.Margin = new System.Windows.Forms.Padding(10);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Padding = new System.Windows.Forms.Padding(10);
-            this.textBox1.Size = new System.Drawing.Size(98, 33);
-            this.textBox1.TabIndex = 0;
-            this.textBox1.Text = "Loading data...";
+            this.notificationText.AutoSize = true;
+            this.notificationText.Location = new System.Drawing.Point(12, 28);
+            this.notificationText.Margin = new System.Windows.Forms.Padding(10);
+            this.notificationText.Name = "notificationText";
+            this.notificationText.Padding = new System.Windows.Forms.Padding(10);
+            this.notificationText.Size = new System.Drawing.Size(98, 33);
+            this.notificationText.TabIndex = 0;
+            this.notificationText.Text = "Loading data...";
             // 
             // closeButton
             // 
@@ -54,7 +54,7 @@ namespace EvraVel
             this.CancelButton = this.closeButton;
             this.ClientSize = new System.Drawing.Size(400, 266);
             this.Controls.Add(this.closeButton);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.notificationText);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -64,14 +64,14 @@ namespace EvraVel
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Notifications";
             this.TopMost = true;
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Notifications_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Notifications_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Notifications_MouseUp);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label textBox1;
+        private System.Windows.Forms.Label notificationText;
         private System.Windows.Forms.Button closeButton;
     }
 }

@@ -19,7 +19,7 @@ namespace EvraVel
 
         public void updateText(String s)
         {
-            textBox1.Text = s;
+            notificationText.Text = s;
         }
 
         public void closeWindow_Click(object sender, EventArgs e)
@@ -29,12 +29,12 @@ namespace EvraVel
 
         private bool mouseDown;
         private Point lastLocation;
-        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        private void Notifications_MouseDown(object sender, MouseEventArgs e)
         {
             mouseDown = true;
             lastLocation = e.Location;
         }
-        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        private void Notifications_MouseMove(object sender, MouseEventArgs e)
         {
             if (mouseDown)
             {
@@ -44,7 +44,7 @@ namespace EvraVel
                 this.Update();
             }
         }
-        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        private void Notifications_MouseUp(object sender, MouseEventArgs e)
         {
             mouseDown = false;
         }

@@ -10,8 +10,8 @@ namespace EvraVel
     public partial class DebugPanel : Form
     {
         private static DebugPanel form = null;
-        private List<string> txt = new List<string>();
-        private static object linksLock = new object();
+        private List<string> pendingLines = new List<string>();
+        private static object pendingLinesLock = new object();
         delegate void SetTextCallback(string text);
 
         public DebugPanel()
@@ -36,15 +36,15 @@ namespace EvraVel
                 debugTxtBox.Clear();
             }
 
-            // The anti-cheat threads log here too: linksLock keeps their lines apart, and SetText
-            // hands them to the panel's own thread.
-            lock (linksLock)
+            // The anti-cheat threads log here too: pendingLinesLock keeps their lines apart, and
+            // SetText hands them to the panel's own thread.
+            lock (pendingLinesLock)
             {
-                foreach (string s in txt)
+                foreach (string s in pendingLines)
                 {
                     SetText(s);
                 }
-                txt.Clear();
+                pendingLines.Clear();
             }
         }
 
@@ -70,37 +70,37 @@ namespace EvraVel
 
         public void addText(string s, bool showWithoutDebugOn)
         {
-            lock (linksLock)
+            lock (pendingLinesLock)
             {
                 if (showWithoutDebugOn == false)
                 {
                     if (AldaNix._0.Form1.sevenSevenSevenFlag == true)
                     {
-                        txt.Add(s);
+                        pendingLines.Add(s);
                     }
                 }
                 else
                 {
-                    txt.Add(s);
+                    pendingLines.Add(s);
                 }
             }
         }
 
         public void addTextAndUpdate(string s, bool showWithoutDebugOn = false)
         {
-            lock (linksLock)
+            lock (pendingLinesLock)
             {
                 if (showWithoutDebugOn == false)
                 {
                     if (AldaNix._0.Form1.sevenSevenSevenFlag == true)
                     {
-                        txt.Add(s);
+                        pendingLines.Add(s);
                         updateText(false);
                     }
                 }
                 else
                 {
-                    txt.Add(s);
+                    pendingLines.Add(s);
                     updateText(false);
                 }
             }

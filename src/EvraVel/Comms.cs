@@ -20,7 +20,7 @@ namespace EvraVel
             {
 
                 bool retryLoop = true;
-                int numberOfTriesLeft = 0;
+                int numberOfTries = 0;
 
                 Socket tcpSocket = null;
                 try
@@ -33,20 +33,19 @@ namespace EvraVel
 
                         tcpSocket.Connect(serverAddress);
 
-                        string dataRead = "Request:News";
-                        byte[] msgRead = Encoding.UTF8.GetBytes(dataRead);
-                        tcpSocket.Send(msgRead);
+                        byte[] requestBuffer = Encoding.UTF8.GetBytes("Request:News");
+                        tcpSocket.Send(requestBuffer);
                         Thread.Sleep(500);
 
-                        byte[] msgWrite = new byte[1000];
-                        int received = tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
+                        byte[] replyBuffer = new byte[1000];
+                        int received = tcpSocket.Receive(replyBuffer);
+                        response = Encoding.UTF8.GetString(replyBuffer, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:News") == false)
                         {
-                            numberOfTriesLeft = numberOfTriesLeft + 1;
-                            if (numberOfTriesLeft > 10)
+                            numberOfTries = numberOfTries + 1;
+                            if (numberOfTries > 10)
                             {
                                 return "The news board is unavailable at the moment.";
                             }
@@ -63,8 +62,7 @@ namespace EvraVel
                 catch (Exception e)
                 {
                     tcpSocket?.Close();
-                    DebugPanel debugPanel = DebugPanel.getDebugPanel();
-                    debugPanel.addTextAndUpdate(e.ToString(), false);
+                    DebugPanel.getDebugPanel().addTextAndUpdate(e.ToString(), false);
 
                     return "The news board is unavailable at the moment.";
                 }
@@ -78,7 +76,7 @@ namespace EvraVel
             {
 
                 bool retryLoop = true;
-                int numberOfTriesLeft = 0;
+                int numberOfTries = 0;
 
                 Socket tcpSocket = null;
                 try
@@ -91,20 +89,19 @@ namespace EvraVel
 
                         tcpSocket.Connect(serverAddress);
 
-                        string dataRead = "Request:Status";
-                        byte[] msgRead = Encoding.UTF8.GetBytes(dataRead);
-                        tcpSocket.Send(msgRead);
+                        byte[] requestBuffer = Encoding.UTF8.GetBytes("Request:Status");
+                        tcpSocket.Send(requestBuffer);
                         Thread.Sleep(200);
 
-                        byte[] msgWrite = new byte[1000];
-                        int received = tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
+                        byte[] replyBuffer = new byte[1000];
+                        int received = tcpSocket.Receive(replyBuffer);
+                        response = Encoding.UTF8.GetString(replyBuffer, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:Status") == false)
                         {
-                            numberOfTriesLeft = numberOfTriesLeft + 1;
-                            if (numberOfTriesLeft > 4)
+                            numberOfTries = numberOfTries + 1;
+                            if (numberOfTries > 4)
                             {
                                 return "Server status is unavailable at the moment.";
                             }
@@ -121,8 +118,7 @@ namespace EvraVel
                 catch (Exception e)
                 {
                     tcpSocket?.Close();
-                    DebugPanel debugPanel = DebugPanel.getDebugPanel();
-                    debugPanel.addTextAndUpdate(e.ToString(), false);
+                    DebugPanel.getDebugPanel().addTextAndUpdate(e.ToString(), false);
 
                     return "Server status is unavailable at the moment.";
                 }
@@ -134,7 +130,7 @@ namespace EvraVel
             return await Task.Run(() =>
             {
                 bool retryLoop = true;
-                int numberOfTriesLeft = 0;
+                int numberOfTries = 0;
 
                 Socket tcpSocket = null;
                 try
@@ -147,20 +143,19 @@ namespace EvraVel
 
                         tcpSocket.Connect(serverAddress);
 
-                        string dataRead = "Request:EngineChecksum";
-                        byte[] msgRead = Encoding.UTF8.GetBytes(dataRead);
-                        tcpSocket.Send(msgRead);
+                        byte[] requestBuffer = Encoding.UTF8.GetBytes("Request:EngineChecksum");
+                        tcpSocket.Send(requestBuffer);
                         Thread.Sleep(200);
 
-                        byte[] msgWrite = new byte[1000];
-                        int received = tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
+                        byte[] replyBuffer = new byte[1000];
+                        int received = tcpSocket.Receive(replyBuffer);
+                        response = Encoding.UTF8.GetString(replyBuffer, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:EngineChecksum") == false)
                         {
-                            numberOfTriesLeft = numberOfTriesLeft + 1;
-                            if (numberOfTriesLeft > 10)
+                            numberOfTries = numberOfTries + 1;
+                            if (numberOfTries > 10)
                             {
                                 return "Failed to validate engine checksum after 10 tries.";
                             }
@@ -177,12 +172,11 @@ namespace EvraVel
                 catch (Exception e)
                 {
                     tcpSocket?.Close();
-                    DebugPanel debugPanel = DebugPanel.getDebugPanel();
-                    debugPanel.addTextAndUpdate(e.ToString(), false);
+                    DebugPanel.getDebugPanel().addTextAndUpdate(e.ToString(), false);
 
                     return "Failed to validate engine checksum.";
                 }
-            }); ;
+            });
         }
 
         public static async Task<string> fetchWindowerChecksum()
@@ -190,7 +184,7 @@ namespace EvraVel
             return await Task.Run(() =>
             {
                 bool retryLoop = true;
-                int numberOfTriesLeft = 0;
+                int numberOfTries = 0;
 
                 Socket tcpSocket = null;
                 try
@@ -203,20 +197,19 @@ namespace EvraVel
 
                         tcpSocket.Connect(serverAddress);
 
-                        string dataRead = "Request:WindowerChecksum";
-                        byte[] msgRead = Encoding.UTF8.GetBytes(dataRead);
-                        tcpSocket.Send(msgRead);
+                        byte[] requestBuffer = Encoding.UTF8.GetBytes("Request:WindowerChecksum");
+                        tcpSocket.Send(requestBuffer);
                         Thread.Sleep(200);
 
-                        byte[] msgWrite = new byte[1000];
-                        int received = tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
+                        byte[] replyBuffer = new byte[1000];
+                        int received = tcpSocket.Receive(replyBuffer);
+                        response = Encoding.UTF8.GetString(replyBuffer, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:WindowerChecksum") == false)
                         {
-                            numberOfTriesLeft = numberOfTriesLeft + 1;
-                            if (numberOfTriesLeft > 10)
+                            numberOfTries = numberOfTries + 1;
+                            if (numberOfTries > 10)
                             {
                                 return "Failed to validate windower checksum after 10 tries.";
                             }
@@ -233,12 +226,11 @@ namespace EvraVel
                 catch (Exception e)
                 {
                     tcpSocket?.Close();
-                    DebugPanel debugPanel = DebugPanel.getDebugPanel();
-                    debugPanel.addTextAndUpdate(e.ToString(), false);
+                    DebugPanel.getDebugPanel().addTextAndUpdate(e.ToString(), false);
 
                     return "Failed to validate windower checksum.";
                 }
-            }); ;
+            });
         }
 
         public async static Task<string> fetchNotification()
@@ -246,7 +238,7 @@ namespace EvraVel
             return await Task.Run(() =>
             {
                 bool retryLoop = true;
-                int numberOfTriesLeft = 0;
+                int numberOfTries = 0;
 
                 Socket tcpSocket = null;
                 try
@@ -259,30 +251,27 @@ namespace EvraVel
 
                         tcpSocket.Connect(serverAddress);
 
-                        string dataRead = "Request:Notification";
-                        byte[] msgRead = Encoding.UTF8.GetBytes(dataRead);
-                        tcpSocket.Send(msgRead);
+                        byte[] requestBuffer = Encoding.UTF8.GetBytes("Request:Notification");
+                        tcpSocket.Send(requestBuffer);
                         Thread.Sleep(200);
 
-                        byte[] msgWrite = new byte[1000];
-                        int received = tcpSocket.Receive(msgWrite);
-                        response = Encoding.UTF8.GetString(msgWrite, 0, received);
+                        byte[] replyBuffer = new byte[1000];
+                        int received = tcpSocket.Receive(replyBuffer);
+                        response = Encoding.UTF8.GetString(replyBuffer, 0, received);
                         tcpSocket.Close();
 
                         if (response.Contains("Output:EmptyNotification") == true)
                         {
-                            DebugPanel debugPanelFine = DebugPanel.getDebugPanel();
-                            debugPanelFine.addTextAndUpdate("Notification empty, not displaying.", false);
+                            DebugPanel.getDebugPanel().addTextAndUpdate("Notification empty, not displaying.", false);
 
                             return "";
                         }
                         else if (response.Contains("Output:Notification") == false)
                         {
-                            numberOfTriesLeft = numberOfTriesLeft + 1;
-                            if (numberOfTriesLeft > 4)
+                            numberOfTries = numberOfTries + 1;
+                            if (numberOfTries > 4)
                             {
-                                DebugPanel debugPanel = DebugPanel.getDebugPanel();
-                                debugPanel.addTextAndUpdate("Failed to retrieve Notification after 4 tries.", false);
+                                DebugPanel.getDebugPanel().addTextAndUpdate("Failed to retrieve Notification after 4 tries.", false);
 
                                 return "";
                             }

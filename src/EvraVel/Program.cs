@@ -22,14 +22,14 @@ namespace EvraVel
         public static bool isLauncherRunning()
         {
             string name = "QuateRo";
-            Process[] pname = Process.GetProcessesByName(name);
-            if (pname.Length == 0)
+            Process[] processes = Process.GetProcessesByName(name);
+            if (processes.Length == 0)
             {
                 //no processes
                 //not running
                 return false;
             }
-            if (pname.Length > 1)
+            if (processes.Length > 1)
             {
                 //2+ processes
                 return true;

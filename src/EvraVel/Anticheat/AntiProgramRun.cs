@@ -16,16 +16,16 @@ namespace EvraVel.Anticheat
         static bool hasCheatEngineRunning()
         {
             // Grab all processes currently running on user's machine
-            Process[] processes = System.Diagnostics.Process.GetProcesses();
+            Process[] processes = Process.GetProcesses();
 
             // For each process running on PC
             foreach (Process process in processes)
             {
-                string pName;
+                string processName;
                 string windowTitle;
                 try
                 {
-                    pName = process.ProcessName.ToLower();
+                    processName = process.ProcessName.ToLower();
                     windowTitle = process.MainWindowTitle.ToLower();
                 }
                 catch (InvalidOperationException)
@@ -49,7 +49,7 @@ namespace EvraVel.Anticheat
                     // Process found
                     return true;
                 }
-                if (pName.Contains("cheat engine"))
+                if (processName.Contains("cheat engine"))
                 {
                     // Process found
                     return true;

@@ -83,10 +83,10 @@ namespace EvraVel.Anticheat
 
             // Wire format: a 4-byte big-endian length, then the UTF-8 text. For example,
             // "heartbeat;;tick" is 15 bytes, so 00 00 00 0F is sent first.
-            string toSendM = header + ";;" + msg;
-            DebugPanel.getDebugPanel().addTextAndUpdate("  - MESSAGE SENT: " + toSendM);
+            string message = header + ";;" + msg;
+            DebugPanel.getDebugPanel().addTextAndUpdate("  - MESSAGE SENT: " + message);
 
-            byte[] messageBuffer = Encoding.UTF8.GetBytes(toSendM);
+            byte[] messageBuffer = Encoding.UTF8.GetBytes(message);
 
             // length int
             byte[] lengthBuffer = BitConverter.GetBytes(messageBuffer.Length);
@@ -164,9 +164,9 @@ namespace EvraVel.Anticheat
             byte[] messageBuffer = new byte[incomingLength];
 
             // Calculate sleep-time for slower connections based on msg length.
-            int timeS = (incomingLength / 20);
-            if (timeS < 30) { timeS = 0; }
-            Thread.Sleep(timeS);
+            int sleepTime = (incomingLength / 20);
+            if (sleepTime < 30) { sleepTime = 0; }
+            Thread.Sleep(sleepTime);
 
             // Receive the Message
             if (incomingLength > 0)
